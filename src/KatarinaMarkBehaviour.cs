@@ -1,9 +1,5 @@
 using RoR2;
-using R2API.Networking;
-using R2API.Networking.Interfaces;
 using UnityEngine;
-using UnityEngine.Networking;
-using UnityEngine.Rendering;
 
 namespace Katarina {
      class KatarinaMarkBehaviour : CharacterBody.ItemBehavior {

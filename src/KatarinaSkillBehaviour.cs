@@ -1,10 +1,7 @@
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
 using RoR2;
 using Object = System.Object;
-using R2API.Networking;
-using R2API.Networking.Interfaces;
 
 namespace Katarina {
 	class KatarinaSkillBehaviour : HuntressTracker {
