@@ -29,7 +29,7 @@ namespace Katarina
 
             public override void OnArrival()
             {
-                if ((bool) this.target && (bool) this.target.healthComponent)
+                if (this.target && this.target.healthComponent)
                 {
                     DamageInfo damageInfo = new DamageInfo();
                     damageInfo.attacker = this.owner;
