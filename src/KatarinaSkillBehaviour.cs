@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 using RoR2;
-using Object = System.Object;
 
 namespace Katarina {
 	class KatarinaSkillBehaviour : HuntressTracker {
